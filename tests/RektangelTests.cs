@@ -56,7 +56,9 @@ namespace KlodsClassLibraryDB.Tests
 				db.Open();
 				var cmd = db.CreateCommand();
 				cmd.CommandText = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "MinDatabase.sql"))
-					+ "INSERT INTO TREGTANGEL (ID, Bredde, Laengde) VALUES (1, @b1, @l1), (2, @b2, @l2);";
+					+ "INSERT INTO TREGTANGEL (ID, Bredde, Laengde) VALUES (@id1, @b1, @l1), (@id2, @b2, @l2);";
+				cmd.Parameters.AddWithValue("@id1", 1);
+				cmd.Parameters.AddWithValue("@id2", 2);
 				cmd.Parameters.AddWithValue("@b1", 2f);
 				cmd.Parameters.AddWithValue("@l1", 8f);
 				cmd.Parameters.AddWithValue("@b2", 3.5f);
