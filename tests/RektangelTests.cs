@@ -73,14 +73,13 @@ namespace KlodsClassLibraryDB.Tests
 				r => Assert.Equal((1, 2f, 8f), (r.ID, r.Bredde, r.Længde)),
 				r => Assert.Equal((2, 3.5f, 1f), (r.ID, r.Bredde, r.Længde)));
 
-			// En række uden længde fejler, og forbindelsen skal alligevel lukkes, så andre kan skrive.
+			// En række uden sider fejler, og forbindelsen skal alligevel lukkes, så andre kan skrive.
 			using (var db = new SqliteConnection("Data Source=" + Path.Combine(mappe, "MinDatabase.mdf")))
 			{
 				db.Open();
 				var cmd = db.CreateCommand();
-				cmd.CommandText = "INSERT INTO TREGTANGEL (ID, Bredde) VALUES (@id, @b)";
+				cmd.CommandText = "INSERT INTO TREGTANGEL (ID) VALUES (@id)";
 				cmd.Parameters.AddWithValue("@id", 3);
-				cmd.Parameters.AddWithValue("@b", 2f);
 				cmd.ExecuteNonQuery();
 				Assert.Throws<FormatException>(() => RektangelGateway.FindAlleRektangler());
 				cmd.CommandTimeout = 1;
