@@ -48,8 +48,7 @@ namespace KlodsClassLibraryDB
 			//double er en 64 bit
 			//float er en 32 bit
 			//i c# konverteres float til double automatisk.
-			double areal = (double)_bredde * Længde;
-			return areal;
+			return (double)_bredde * Længde;
 		}
 		//læser arealet, så der ikke kaldes konstruktøren igen, ved at sætte længden
 		public double Areal
@@ -58,8 +57,7 @@ namespace KlodsClassLibraryDB
 			{
 				// Widening to double before multiplying keeps the product from rounding to float
 				// precision.
-				double areal = (double)_bredde * Længde;
-				return areal;
+				return (double)_bredde * Længde;
 			}
 		}
 
